@@ -1,0 +1,37 @@
+using UnityEngine;
+
+public class CarInAndOut : MonoBehaviour
+{
+    GameObject playerCharacter;
+    Animator animDoorOpen;
+    Animator animPlayerDoorOpen;
+    // Use this for initialization
+
+    void Start()
+    {
+        // Time.timeScale is global, so this affects every script in the scene.
+        Time.timeScale = 1;
+        playerCharacter = GameObject.FindGameObjectWithTag("PlayerCharacter");
+        animPlayerDoorOpen = playerCharacter.GetComponent<Animator>();
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        // Set every frame, so DoorOpen stays true whatever the trigger does.
+        animPlayerDoorOpen.SetBool("DoorOpen", true);
+    }
+    void OnTriggerEnter(Collider col)
+    {
+        if (col.gameObject.tag == "Player")
+        {
+            print("Trigger");
+            PlayerDoorOpen();
+        }
+    }
+    public void PlayerDoorOpen()
+    {
+
+
+    }
+}
