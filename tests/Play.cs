@@ -1,0 +1,50 @@
+// Shared set-up: each test starts from a fresh engine, lays out objects as a scene would and plays
+// frames. The engine's state is static, so the tests run one at a time.
+using System.Linq;
+using System.Reflection;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+public abstract class Play
+{
+    protected Play()
+    {
+        Host.Reset();
+    }
+
+    /// <summary>A new object with the script added and its fields wired as a scene would.</summary>
+    protected static T Add<T>(string name, string tag = "Untagged") where T : Component
+    {
+        var c = new GameObject(name) { tag = tag }.AddComponent<T>();
+        if (c is MonoBehaviour script) Host.Wire(script);
+        return c;
+    }
+
+    protected static GameObject Tagged(string tag) => new GameObject(tag) { tag = tag };
+
+    protected static void Off(params GameObject[] objects)
+    {
+        foreach (GameObject o in objects) o.SetActive(false);
+    }
+
+    protected static void Run(float seconds) => Host.Run(seconds);
+
+    protected static string ActiveScene => SceneManager.GetActiveScene().name;
+
+    protected static bool Logged(string line) => Host.Log.Contains(line);
+
+    protected static int Count(string line) => Host.Log.Count(l => l == line);
+
+    /// <summary>The clicks that Play_Sound gave with that clip.</summary>
+    protected static bool Clicked(AudioClip clip) => Logged("PlayOneShot " + clip.name);
+
+    protected static void Enter(Component script, GameObject other, string message = "OnTriggerEnter") =>
+        script.gameObject.SendMessage(message, other.GetComponent<Collider>() ?? other.AddComponent<BoxCollider>());
+
+    /// <summary>Sets a private serialized field, as the inspector does.</summary>
+    protected static void Inspect(object script, string field, object value) =>
+        script.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(script, value);
+}
