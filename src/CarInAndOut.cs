@@ -18,8 +18,6 @@ public class CarInAndOut : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // Set every frame, so DoorOpen stays true whatever the trigger does.
-        animPlayerDoorOpen.SetBool("DoorOpen", true);
     }
     void OnTriggerEnter(Collider col)
     {
@@ -31,7 +29,6 @@ public class CarInAndOut : MonoBehaviour
     }
     public void PlayerDoorOpen()
     {
-
-
+        animPlayerDoorOpen.SetBool("DoorOpen", true);
     }
 }

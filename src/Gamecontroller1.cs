@@ -407,7 +407,7 @@ public class Gamecontroller1 : MonoBehaviour {
             {
                 if (AdsManager.Instance)
                 {
-                    AdsManager.Instance.ShowLevelPauseCompleteQuitAds(AdsTypeAndDefaultSetting.levelcomplete);
+                    AdsManager.Instance.ShowLevelPauseCompleteQuitAds(AdsTypeAndDefaultSetting.levelFailed);
                     AdsManager.Instance.ShowAdmobLargeBannerAtBottomRight();
                     AdsManager.Instance.ShowAdmobSmallBannerTopRight();
                 }

@@ -118,7 +118,7 @@ public class GunSeletion : MonoBehaviour
                 Totalcoins = PlayerPrefs.GetInt("TotalCoin");
                 Totalcointext.text = "" + Totalcoins.ToString();
 
-                Totalcash = PlayerPrefs.GetInt("TotalCash");
+                Totalcash = PlayerPrefs.GetInt("total_Cash");
                 Totalcashtext.text = "" + Totalcash.ToString();
 
                 // These panel checks are separate ifs, not else-ifs. All of them drive the same

@@ -248,7 +248,7 @@ public class Levels : MonoBehaviour
                 if (Level_counter >= 21 || Level_counter <= 30)
                 {
                         loading.SetActive(true);
-                        StartCoroutine("Wait4");
+                        StartCoroutine("Wait");
                 }
         }
         //------------------------------------------------------------------

@@ -44,18 +44,19 @@ public class Main_Menu : MonoBehaviour
 
                 ausioSource = GameObject.Find("Click");
 
-                // Start only updates the music icons. It never starts or stops Music, whereas
-                // Sound is stopped or played below.
+                // The saved settings switch the icons and stop or play Music and Sound.
                 if (PlayerPrefs.GetInt("music", 1) == 0)
                 {
                         musicOn.SetActive(false);
                         musicOff.SetActive(true);
+                        Music.Stop();
                 }
 
                 if (PlayerPrefs.GetInt("music", 1) == 1)
                 {
                         musicOn.SetActive(true);
                         musicOff.SetActive(false);
+                        Music.Play();
                 }
 
                 if (PlayerPrefs.GetInt("sound", 1) == 0)

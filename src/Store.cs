@@ -55,7 +55,7 @@ public class Store : MonoBehaviour
 
         if (ControlFreak2.CF2Input.GetKey(KeyCode.Escape))
         {
-            Application.LoadLevel("Main_Menu");
+            Application.LoadLevel("Main_Menue");
         }
         // Gun 1 is always owned. Gun1 to Gun5 keep exactly one details panel active, so at most
         // one of these branches runs per frame.

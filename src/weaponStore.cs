@@ -46,6 +46,7 @@ public class weaponStore : MonoBehaviour {
         // Reset in case a paused scene left timeScale at 0. The message coroutines below wait in
         // scaled time.
         Time.timeScale = 1;
+        ausioSource = GameObject.Find("Click");
         // An unset pref counts as 1, so music and sound start on by default. A stored value other
         // than 0 or 1 leaves them untouched.
         if (PlayerPrefs.GetInt("music", 1) == 0)
