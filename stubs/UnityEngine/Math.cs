@@ -62,8 +62,8 @@ namespace UnityEngine
                 double m00 = 1 - 2 * (y * y + z * z), m02 = 2 * (x * z + w * y);
                 double m10 = 2 * (x * y + w * z), m11 = 1 - 2 * (x * x + z * z), m12 = 2 * (y * z - w * x);
                 double m20 = 2 * (x * z - w * y), m22 = 1 - 2 * (x * x + y * y);
-                double ex = Math.Asin(Math.Clamp(-m12, -1, 1)), ey, ez;
-                if (Math.Abs(m12) < 0.999999)
+                double cosX = Math.Sqrt(m10 * m10 + m11 * m11), ex = Math.Atan2(-m12, cosX), ey, ez;
+                if (cosX > 1e-4)
                 {
                     ey = Math.Atan2(m02, m22);
                     ez = Math.Atan2(m10, m11);
