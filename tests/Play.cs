@@ -25,6 +25,28 @@ public abstract class Play
 
     protected static GameObject Tagged(string tag) => new GameObject(tag) { tag = tag };
 
+    /// <summary>The "Click" object whose AudioSource the screens find in Start.</summary>
+    protected static void ClickSound() => new GameObject("Click").AddComponent<AudioSource>();
+
+    /// <summary>A mission scene at that level: a player, a civilian, two enemies and the controller.</summary>
+    protected static Gamecontroller1 Mission(int level)
+    {
+        Levels.Level_counter = level;
+        Park_Point.count = Park_Point1.count = Box.box_fail = onwater.fail = false;
+        Host.SetScenes("enviorment3", "Main_Menue");
+        Add<AdsManager>("Ads");
+        ClickSound();
+        GameObject player = Tagged("Player");
+        Tagged("Civilian");
+        Tagged("Enemy");
+        Tagged("Enemy");
+        var mission = Add<Gamecontroller1>("Mission");
+        mission.playerTag = player;
+        foreach (GameObject gun in new[] { mission.ShootGun, mission.M5, mission.Ak47, mission.Sniper }) gun.AddComponent<WeaponBehavior>();
+        Off(mission.lv3, mission.text, mission.instruction_panel, mission.btn_ok, mission.comp_show_text, mission.cleared, mission.failed, mission.paused, mission.paused_rcc);
+        return mission;
+    }
+
     protected static void Off(params GameObject[] objects)
     {
         foreach (GameObject o in objects) o.SetActive(false);
