@@ -162,9 +162,10 @@ static class Program
 
     static void Show(List<string> names)
     {
+        List<GameObject> shown = names.Count > 0 ? names.Select(Find).ToList() : Host.Objects.ToList();
         Console.WriteLine($"scene {UnityEngine.SceneManagement.SceneManager.GetActiveScene().name}, timeScale {Time.timeScale}");
         Console.WriteLine("prefs " + string.Join(" ", Host.Prefs.OrderBy(p => p.Key).Select(p => $"{p.Key}={p.Value}")));
-        foreach (GameObject o in names.Count > 0 ? names.Select(Find) : Host.Objects)
+        foreach (GameObject o in shown)
         {
             Console.WriteLine(Host.Describe(o));
         }
