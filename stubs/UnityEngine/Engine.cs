@@ -105,7 +105,14 @@ namespace UnityEngine
 
     public class Animator : Behaviour
     {
-        internal readonly SortedDictionary<string, bool> bools = new SortedDictionary<string, bool>();
+        internal SortedDictionary<string, bool> bools = new SortedDictionary<string, bool>();
+
+        internal override Object Copy()
+        {
+            var copy = (Animator)base.Copy();
+            copy.bools = new SortedDictionary<string, bool>(bools);
+            return copy;
+        }
 
         public void SetBool(string name, bool value) => bools[name] = value;
         public bool GetBool(string name) => bools.TryGetValue(name, out bool v) && v;
@@ -161,6 +168,13 @@ namespace UnityEngine
     {
         // The renderer's own material copies; a scene gives every renderer at least one.
         public Material[] materials { get; set; } = { new Material() };
+
+        internal override Object Copy()
+        {
+            var copy = (Renderer)base.Copy();
+            copy.materials = Array.ConvertAll(materials, m => (Material)m.Copy());
+            return copy;
+        }
     }
 
     public class MeshRenderer : Renderer

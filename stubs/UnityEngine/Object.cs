@@ -25,7 +25,8 @@ namespace UnityEngine
         public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) =>
             Host.Instantiate((GameObject)original, position, rotation);
 
-        internal Object Copy() => (Object)MemberwiseClone();
+        // A copy for Instantiate: the field values, with a component's own state not shared.
+        internal virtual Object Copy() => (Object)MemberwiseClone();
 
         public override string ToString() => name;
     }

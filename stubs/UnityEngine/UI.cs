@@ -16,7 +16,14 @@ namespace UnityEngine.UI
         float fill = 1;
 
         public float fillAmount { get => fill; set => fill = Math.Clamp(value, 0, 1); }
-        public CanvasRenderer canvasRenderer { get; } = new CanvasRenderer();
+        public CanvasRenderer canvasRenderer { get; private set; } = new CanvasRenderer();
+
+        internal override Object Copy()
+        {
+            var copy = (Image)base.Copy();
+            copy.canvasRenderer = new CanvasRenderer { alpha = canvasRenderer.alpha };
+            return copy;
+        }
 
         public void CrossFadeAlpha(float alpha, float duration, bool ignoreTimeScale) => canvasRenderer.SetAlpha(alpha);
     }
