@@ -36,7 +36,7 @@ public class SplashTests : Play
 
         Run(1.9f);
         Assert.Equal("Splash", ActiveScene);
-        Run(4.3f);
+        Run(0.2f);
         Assert.Equal("Main_Menue", ActiveScene);
         Assert.DoesNotContain(Host.Log, line => line.StartsWith("AdsManager.Show") || line.StartsWith("AdsManager.Load"));
     }
