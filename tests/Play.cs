@@ -16,9 +16,9 @@ public abstract class Play
     }
 
     /// <summary>A new object with the script added and its fields wired as a scene would.</summary>
-    protected static T Add<T>(string name, string tag = "Untagged") where T : Component
+    protected static T Add<T>(string name) where T : Component
     {
-        var c = new GameObject(name) { tag = tag }.AddComponent<T>();
+        var c = new GameObject(name).AddComponent<T>();
         if (c is MonoBehaviour script) Host.Wire(script);
         return c;
     }

@@ -130,7 +130,7 @@ namespace UnityEngine
 
             foreach (MonoBehaviour b in Behaviours())
             {
-                if (!b.awoken && b.gameObject.activeInHierarchy && !b.destroyed)
+                if (!b.awoken && b.gameObject.activeInHierarchy)
                 {
                     b.awoken = true;
                     Message(b, "Awake");
@@ -144,10 +144,7 @@ namespace UnityEngine
                     Message(b, "Start");
                 }
             }
-            foreach (MonoBehaviour b in Behaviours())
-            {
-                if (b.started && Live(b)) Message(b, "Update");
-            }
+            Pass("Update");
             foreach (Routine r in routines.ToArray())
             {
                 if (r.frame < frame && time + 1e-5 >= r.due && routines.Contains(r)) Step(r);
@@ -162,10 +159,7 @@ namespace UnityEngine
                 else
                     Message(c.owner, c.method);
             }
-            foreach (MonoBehaviour b in Behaviours())
-            {
-                if (b.started && Live(b)) Message(b, "LateUpdate");
-            }
+            Pass("LateUpdate");
 
             foreach (Object o in doomed.ToArray()) DestroyNow(o);
             doomed.Clear();
@@ -186,7 +180,15 @@ namespace UnityEngine
 
         static List<MonoBehaviour> Behaviours() => objects.SelectMany(o => o.components).OfType<MonoBehaviour>().ToList();
 
-        static bool Live(MonoBehaviour b) => b.enabled && !b.destroyed && b.gameObject.activeInHierarchy;
+        static bool Live(MonoBehaviour b) => b.enabled && b.gameObject.activeInHierarchy;
+
+        static void Pass(string message)
+        {
+            foreach (MonoBehaviour b in Behaviours())
+            {
+                if (b.started && Live(b)) Message(b, message);
+            }
+        }
 
         internal static MethodInfo FindMethod(Type type, string name)
         {
