@@ -122,6 +122,8 @@ static class Program
         var (target, type, member) = Target(path);
         BindingFlags flags = BindingFlags.Public | (target == null ? BindingFlags.Static : BindingFlags.Instance);
         FieldInfo field = type.GetField(member, flags);
+        if (field == null && target != null && type.GetField(member, BindingFlags.NonPublic | BindingFlags.Instance) is FieldInfo hidden
+            && hidden.IsDefined(typeof(SerializeField))) field = hidden;
         PropertyInfo property = field == null ? type.GetProperty(member, flags) : null;
         Type valueType = field?.FieldType ?? property?.PropertyType ?? throw new Exception($"{type.Name} has no member {member}");
         object value = Convert(text, valueType);
