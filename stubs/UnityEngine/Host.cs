@@ -104,6 +104,7 @@ namespace UnityEngine
                     Rigidbody body => $"isKinematic={body.isKinematic}",
                     AudioSource audio => $"playing={audio.isPlaying}",
                     Collider collider => $"enabled={collider.enabled}",
+                    Renderer renderer => $"mainTexture={renderer.materials[0].mainTexture?.name ?? "none"} mainTextureOffset={renderer.materials[0].mainTextureOffset}",
                     _ => string.Join(" ", c.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public)
                         .Where(f => f.FieldType.IsPrimitive || f.FieldType == typeof(string))
                         .Select(f => $"{f.Name}={f.GetValue(c)}")),
