@@ -129,12 +129,17 @@ namespace UnityEngine
             Time.deltaTime = FrameTime * Time.timeScale;
             time += Time.deltaTime;
 
-            foreach (MonoBehaviour b in Behaviours())
+            // Turning an object on during Awake wakes its scripts at once, as in Unity.
+            for (bool woke = true; woke;)
             {
-                if (!b.awoken && b.gameObject.activeInHierarchy)
+                woke = false;
+                foreach (MonoBehaviour b in Behaviours())
                 {
-                    b.awoken = true;
-                    Message(b, "Awake");
+                    if (!b.awoken && b.gameObject.activeInHierarchy)
+                    {
+                        b.awoken = woke = true;
+                        Message(b, "Awake");
+                    }
                 }
             }
             foreach (MonoBehaviour b in Behaviours())
