@@ -38,9 +38,8 @@ public class TouchTest : MonoBehaviour
         text.text = testCounter.ToString();
 
 
-        // Purchases are checked against this copy, taken once at Start. The label shows the saved
-        // total_Cash instead.
-        temp_Cash = Gamecontroller1.cashCounter;
+        // Purchases are checked against this copy of the saved total_Cash, taken once at Start.
+        temp_Cash = PlayerPrefs.GetInt("total_Cash");
         print(temp_Cash);
         cashshow.text = " "+ PlayerPrefs.GetInt("total_Cash");
     }

@@ -6,9 +6,10 @@ public class TouchTestTests : Play
     GameObject model;
     GunPurchase guns;
 
-    TouchTest Scene(int cash)
+    TouchTest Scene(int saved, int lastMissionCash)
     {
-        Gamecontroller1.cashCounter = cash;
+        PlayerPrefs.SetInt("total_Cash", saved);
+        Gamecontroller1.cashCounter = lastMissionCash;
         var camera = new GameObject("Camera") { tag = "MainCamera" };
         camera.AddComponent<Camera>();
         camera.transform.position = new Vector3(0, 0, -10);
@@ -25,7 +26,7 @@ public class TouchTestTests : Play
     [Fact]
     public void TouchingTheMp5BuysItAndTheWeaponIsOwnedOnTheNextFrame()
     {
-        TouchTest touch = Scene(4000);
+        TouchTest touch = Scene(4000, 0);
         Host.Touch(3, 2);
         Run(1 / 60f);
         Assert.Equal(2500, PlayerPrefs.GetInt("total_Cash"));
@@ -42,11 +43,11 @@ public class TouchTestTests : Play
     [Fact]
     public void TooLittleCashSaysInsufficientBalance()
     {
-        TouchTest touch = Scene(1000);
+        TouchTest touch = Scene(1000, 1600);
         Host.Touch(3, 2);
         Run(1 / 60f);
         Assert.Equal("You have Insufficient Balance", touch.purchase_Text.text);
         Assert.True(model);
-        Assert.Equal(0, PlayerPrefs.GetInt("total_Cash"));
+        Assert.Equal(1000, PlayerPrefs.GetInt("total_Cash"));
     }
 }
