@@ -69,8 +69,8 @@ public class Gamecontroller1 : MonoBehaviour {
     WeaponBehavior M41, ShootGun1, M51, Ak471, Sniper1;
 
     /// <summary>
-    /// One-shot guards: completeBool stops the 400 cash reward repeating each frame, failBool stops
-    /// the fail ads repeating.
+    /// One-shot guards: completeBool stops the 400 cash reward and the level flag repeating each
+    /// frame, failBool stops the fail ads repeating.
     /// </summary>
     private bool completeBool, failBool;
 
@@ -466,64 +466,6 @@ public class Gamecontroller1 : MonoBehaviour {
         {
             StartCoroutine(Complete());
 
-            if (Levels.Level_counter == 1)
-            {
-                PlayerPrefs.SetInt("lv1",1);
-                
-            }
-
-            if (Levels.Level_counter == 2)
-            {
-                PlayerPrefs.SetInt("lv2", 1);
-                
-            }
-
-            if (Levels.Level_counter == 3)
-            {
-                PlayerPrefs.SetInt("lv3", 1);
-                
-            }
-
-            if (Levels.Level_counter == 4)
-            {
-                PlayerPrefs.SetInt("lv4", 1);
-                
-            }
-
-            if (Levels.Level_counter == 5)
-            {
-                PlayerPrefs.SetInt("lv5", 1);
-                
-            }
-            if (Levels.Level_counter == 6)
-            {
-                PlayerPrefs.SetInt("lv6", 1);
-                
-            }
-
-            if (Levels.Level_counter == 7)
-            {
-                PlayerPrefs.SetInt("lv7", 1);
-            }
-
-            if (Levels.Level_counter == 8)
-            {
-                PlayerPrefs.SetInt("lv8", 1);
-               
-            }
-
-            if (Levels.Level_counter == 9)
-            {
-                PlayerPrefs.SetInt("lv9", 1);
-                
-            }
-
-            if (Levels.Level_counter == 10)
-            {
-                PlayerPrefs.SetInt("lv10", 1);
-
-            }
-
             if (Levels.Level_counter == 10)
             {
                 next_btn.SetActive(false);
@@ -535,6 +477,64 @@ public class Gamecontroller1 : MonoBehaviour {
             // PlayerPrefs at the top of the method. Example: 1200 shown becomes 1600 saved.
             if (completeBool==false)
             {
+                if (Levels.Level_counter == 1)
+                {
+                    PlayerPrefs.SetInt("lv1",1);
+                
+                }
+
+                if (Levels.Level_counter == 2)
+                {
+                    PlayerPrefs.SetInt("lv2", 1);
+                
+                }
+
+                if (Levels.Level_counter == 3)
+                {
+                    PlayerPrefs.SetInt("lv3", 1);
+                
+                }
+
+                if (Levels.Level_counter == 4)
+                {
+                    PlayerPrefs.SetInt("lv4", 1);
+                
+                }
+
+                if (Levels.Level_counter == 5)
+                {
+                    PlayerPrefs.SetInt("lv5", 1);
+                
+                }
+                if (Levels.Level_counter == 6)
+                {
+                    PlayerPrefs.SetInt("lv6", 1);
+                
+                }
+
+                if (Levels.Level_counter == 7)
+                {
+                    PlayerPrefs.SetInt("lv7", 1);
+                }
+
+                if (Levels.Level_counter == 8)
+                {
+                    PlayerPrefs.SetInt("lv8", 1);
+               
+                }
+
+                if (Levels.Level_counter == 9)
+                {
+                    PlayerPrefs.SetInt("lv9", 1);
+                
+                }
+
+                if (Levels.Level_counter == 10)
+                {
+                    PlayerPrefs.SetInt("lv10", 1);
+
+                }
+
                 cashCounter = int.Parse(cash_Display.text);
 
                 cashCounter += 400;

@@ -34,6 +34,11 @@ public class MissionTests : Play
         Assert.True(Logged("AdsManager.ShowLevelPauseCompleteQuitAds(levelcomplete)"));
         Run(1f);
         Assert.Equal(1600, PlayerPrefs.GetInt("total_Cash"));
+
+        mission.next();
+        Run(1 / 60f);
+        Assert.True(Logged("Loaded scene enviorment3"));
+        Assert.Equal(0, PlayerPrefs.GetInt("lv4"));
     }
 
     [Theory]
