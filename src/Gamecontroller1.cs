@@ -440,10 +440,11 @@ public class Gamecontroller1 : MonoBehaviour {
             Pusebtn.SetActive(false);
             rcc_canvas.SetActive(false);
 
-            // Both park-point flags are cleared so the completion test below stops being met by
+            // The park-point flags are cleared so the completion test below stops being met by
             // parking.
             Park_Point1.count = false;
             Park_Point.count = false;
+            Park_Point3.count = false;
             mybool = true;
 
             if (ad)
@@ -460,9 +461,9 @@ public class Gamecontroller1 : MonoBehaviour {
         }
 
         // && binds tighter than ||: the level completes when no enemies remain with health above
-        // zero, or when either park point reports arrival. While this holds, a new Complete
+        // zero, or when any park point reports arrival. While this holds, a new Complete
         // coroutine starts every frame; they all just set clear.
-        if (enemies.Length <= 0 && healthbar.fillAmount > 0 || Park_Point.count == true || Park_Point1.count == true)
+        if (enemies.Length <= 0 && healthbar.fillAmount > 0 || Park_Point.count == true || Park_Point1.count == true || Park_Point3.count == true)
         {
             StartCoroutine(Complete());
 

@@ -31,6 +31,7 @@ public class ParkPointTests : Play
     [Fact]
     public void MarkersReactToTheirTagsAndParkPoint2DressesTheCharacter()
     {
+        Gamecontroller1 mission = Mission(3);
         var dress = Add<Park_Point2>("Dress");
         for (int i = 0; i < 4; i++) new GameObject("Child" + i).transform.SetParent(dress.player.transform);
         var skin = dress.player.transform.GetChild(3).gameObject.AddComponent<SkinnedMeshRenderer>();
@@ -42,11 +43,14 @@ public class ParkPointTests : Play
         Enter(byCar, Tagged("Player"));
         Assert.False(Park_Point1.count);
         Assert.False(Park_Point3.count);
-        Enter(onFoot, Tagged("Player"));
         Enter(byCar, Tagged("PlayerCar"));
+        Assert.True(Park_Point3.count);
+        Run(2.1f);
+        Assert.True(mission.cleared.activeSelf);
+        Assert.False(Park_Point3.count);
+        Enter(onFoot, Tagged("Player"));
         Enter(dress, Tagged("Player"));
         Assert.True(Park_Point1.count);
-        Assert.True(Park_Point3.count);
         Assert.Same(dress.miltry, skin.materials[0].mainTexture);
     }
 }

@@ -32,7 +32,7 @@ public abstract class Play
     protected static Gamecontroller1 Mission(int level)
     {
         Levels.Level_counter = level;
-        Park_Point.count = Park_Point1.count = Box.box_fail = onwater.fail = false;
+        Park_Point.count = Park_Point1.count = Park_Point3.count = Box.box_fail = onwater.fail = false;
         Host.SetScenes("enviorment3", "Main_Menue");
         Add<AdsManager>("Ads");
         ClickSound();
