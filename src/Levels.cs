@@ -245,7 +245,7 @@ public class Levels : MonoBehaviour
         //------------------------------------------------------------------
         public void Ok()
         {
-                if (Level_counter >= 21 || Level_counter <= 30)
+                if (Level_counter >= 1 && Level_counter <= 10)
                 {
                         loading.SetActive(true);
                         StartCoroutine("Wait");

@@ -33,9 +33,16 @@ public class LevelsTests : Play
     }
 
     [Fact]
-    public void OkLoadsTheLevel()
+    public void OkLoadsAChosenLevelOnly()
     {
         Levels levels = Picker();
+        Levels.Level_counter = 0;
+        levels.Ok();
+        Assert.False(levels.loading.activeSelf);
+        Run(2.1f);
+        Assert.Equal("Levels", ActiveScene);
+
+        Levels.Level_counter = 10;
         levels.Ok();
         Assert.True(levels.loading.activeSelf);
         Run(2.1f);
