@@ -29,7 +29,7 @@ public class Store : MonoBehaviour
     public static bool storeCheck;
     GameObject ausioSource;
     /// <summary>
-    /// Static, so it outlives scene loads. Only showing gun 1, 2 or 3 in Update sets it.
+    /// Static, so it outlives scene loads. Update sets it from the gun shown.
     /// </summary>
     public static int Counter = 0;
     int seeAdd = 0;
@@ -67,8 +67,13 @@ public class Store : MonoBehaviour
             btnNext.SetActive(true);
             Counter = 0;
         }
-        // Counter tells btn_buy which gun is shown. With gun 4 or 5 shown, no branch runs, and
-        // Counter and the buttons keep their last values.
+        // Counter tells btn_buy which gun is shown. Guns 4 and 5 have no price, so with either
+        // shown there is nothing to buy.
+        if (gun4Details.activeInHierarchy == true || gun5Details.activeInHierarchy == true)
+        {
+            buy.SetActive(false);
+            Counter = 0;
+        }
         if (gun3Details.activeInHierarchy == true)
         {
             Counter = 2;

@@ -46,6 +46,20 @@ public class StoreTests : Play
     }
 
     [Fact]
+    public void GunFourShownBuysNothing()
+    {
+        Store store = Shop(4000);
+        store.Gun2();
+        Run(0.1f);
+        store.Gun4();
+        Run(0.1f);
+        Assert.False(store.buy.activeSelf);
+        store.btn_buy();
+        Assert.Equal(4000, PlayerPrefs.GetInt("TotalScore"));
+        Assert.Equal(0, PlayerPrefs.GetInt("gun2"));
+    }
+
+    [Fact]
     public void EscapeLoadsTheMainMenu()
     {
         Shop(0);
