@@ -461,9 +461,9 @@ public class Gamecontroller1 : MonoBehaviour {
         }
 
         // && binds tighter than ||: the level completes when no enemies remain with health above
-        // zero, or when any park point reports arrival. While this holds, a new Complete
-        // coroutine starts every frame; they all just set clear.
-        if (enemies.Length <= 0 && healthbar.fillAmount > 0 || Park_Point.count == true || Park_Point1.count == true || Park_Point3.count == true)
+        // zero, or when any park point reports arrival, unless an end panel has latched. While
+        // this holds, a new Complete coroutine starts every frame; they all just set clear.
+        if ((enemies.Length <= 0 && healthbar.fillAmount > 0 || Park_Point.count == true || Park_Point1.count == true || Park_Point3.count == true) && mybool == false)
         {
             StartCoroutine(Complete());
 

@@ -69,6 +69,20 @@ public class MissionTests : Play
     }
 
     [Fact]
+    public void ACivilianKilledWithTheLastEnemyFailsWithoutTheReward()
+    {
+        PlayerPrefs.SetInt("total_Cash", 1200);
+        Gamecontroller1 mission = Mission(3);
+        Run(0.1f);
+        Object.Destroy(GameObject.FindGameObjectWithTag("Civilian"));
+        foreach (GameObject enemy in GameObject.FindGameObjectsWithTag("Enemy")) Object.Destroy(enemy);
+        Run(3f);
+        Assert.True(mission.failed.activeSelf);
+        Assert.Equal(1200, PlayerPrefs.GetInt("total_Cash"));
+        Assert.Equal(0, PlayerPrefs.GetInt("lv3"));
+    }
+
+    [Fact]
     public void PauseButtonPausesAndResumeGoesOn()
     {
         Gamecontroller1 mission = Mission(3);
