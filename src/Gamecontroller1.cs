@@ -584,6 +584,7 @@ public class Gamecontroller1 : MonoBehaviour {
         player2.SetActive(true);
 
         Control.SetActive(true);
+        radarSyatem.enabled = true;
         Heath.SetActive(true);
         Pusebtn.SetActive(true);
 

@@ -91,12 +91,14 @@ public class MissionTests : Play
         Run(1 / 60f);
         Assert.True(mission.paused.activeSelf);
         Assert.False(mission.Control.activeSelf);
+        Assert.False(mission.radarSyatem.enabled);
         Assert.Equal(0, Time.timeScale);
         Assert.True(Logged("AdsManager.ShowLevelPauseCompleteQuitAds(Pause)"));
 
         mission.resume();
         Assert.False(mission.paused.activeSelf);
         Assert.True(mission.Control.activeSelf);
+        Assert.True(mission.radarSyatem.enabled);
         Assert.Equal(1, Time.timeScale);
     }
 
