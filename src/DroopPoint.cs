@@ -55,7 +55,7 @@ public class DroopPoint : MonoBehaviour
     }
     private void OnTriggerEnter(Collider other)
     {
-        if (other.gameObject.tag == "PlayerCar")
+        if (other.gameObject.tag == "PlayerCar" && once)
         {
             // Physics stops moving the player from here on. Nothing in this script sets
             // isKinematic back to false.
@@ -67,9 +67,8 @@ public class DroopPoint : MonoBehaviour
             // Disabling the controller leaves the car undriveable until another script enables it
             // again.
             rcc.enabled = false;
+            // Only the first entry starts Wait, so the placement runs once.
             once = false;
-            // Each time the trigger is entered another Wait starts, and each one runs the
-            // placement on its own.
             StartCoroutine(Wait());
 
         }
