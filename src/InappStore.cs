@@ -54,7 +54,7 @@ public class InappStore : MonoBehaviour
                 SceneManager.LoadScene("Main_Menue");
                 AdsManager.Instance.BackPress1();
                 AdsManager.Instance.HideAdmobLargeBannerAtBottomRight();
-                AdsManager.Instance.HideAdmobLargeBannerAtBottomRight();
+                AdsManager.Instance.HideAdmobLargeBannerAtBottomLeft();
         }
 
         //--------------------------------------------------------------
