@@ -794,12 +794,12 @@ public class Gamecontroller1 : MonoBehaviour {
 
     }
     /// <summary>
-    /// Click sounds follow the "music" setting, not "sound". Needs an object named "Click" with an
+    /// Click sounds follow the "sound" setting. Needs an object named "Click" with an
     /// AudioSource in the scene.
     /// </summary>
     public void Play_Sound()
     {
-        if (PlayerPrefs.GetInt("music", 1) == 1)
+        if (PlayerPrefs.GetInt("sound", 1) == 1)
         {
             ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
         }

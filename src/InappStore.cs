@@ -66,8 +66,8 @@ public class InappStore : MonoBehaviour
 
         public void Play_Sound()
         {
-                // The click sound follows the "music" preference, not "sound".
-                if (PlayerPrefs.GetInt("music", 1) == 1)
+                // The click sound follows the "sound" preference.
+                if (PlayerPrefs.GetInt("sound", 1) == 1)
                 {
                         // ausioSource is looked up by the name "Click" in Start. The scene needs
                         // an active object with that name that has an AudioSource.

@@ -260,9 +260,9 @@ public class Levels : MonoBehaviour
         //--------------------------------------------------------------------------
         public void Play_Sound()
         {
-                // Gated on the "music" preference. It also needs the "Click" object to have been
+                // Gated on the "sound" preference. It also needs the "Click" object to have been
                 // found in Start.
-                if (PlayerPrefs.GetInt("music", 1) == 1)
+                if (PlayerPrefs.GetInt("sound", 1) == 1)
                 {
                         ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
                 }

@@ -219,7 +219,7 @@ public class Main_Menu : MonoBehaviour
         //-----------------------------------------------------------------------------
         public void Play_Sound()
         {
-                if (PlayerPrefs.GetInt("music", 1) == 1)
+                if (PlayerPrefs.GetInt("sound", 1) == 1)
                 {
                         ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
                 }

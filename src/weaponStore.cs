@@ -473,7 +473,7 @@ public class weaponStore : MonoBehaviour {
 
     public void Play_Sound()
     {
-        if (PlayerPrefs.GetInt("music", 1) == 1 && ausioSource != null)
+        if (PlayerPrefs.GetInt("sound", 1) == 1 && ausioSource != null)
         {
             ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
         }

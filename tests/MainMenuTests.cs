@@ -65,7 +65,7 @@ public class MainMenuTests : Play
         Assert.True(menu.musicOff.activeSelf);
         Assert.False(menu.musicOn.activeSelf);
         menu.Setting();
-        Assert.False(Clicked(menu.click));
+        Assert.True(Clicked(menu.click));
     }
 
     [Fact]
