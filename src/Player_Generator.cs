@@ -6,7 +6,7 @@ public class Player_Generator : MonoBehaviour {
 	void Start () {
         // One FPSMain copy is spawned at this object's position and rotation when the scene
         // starts.
-        GameObject p = Instantiate(FPSMain, transform.position, transform.rotation) as GameObject;
+        Instantiate(FPSMain, transform.position, transform.rotation);
 	}
 	
 	// Update is called once per frame
