@@ -3,7 +3,7 @@ using System.Collections;
 using UnityEngine.UI;
 public class Abc : MonoBehaviour
 {
-    Animator abc;
+    Animator anim;
     void Awake()
     {
 
@@ -14,7 +14,7 @@ public class Abc : MonoBehaviour
         // WaitForSeconds runs on scaled time, so a timeScale left at zero would stop the door from
         // ever closing.
         Time.timeScale=1;
-        this.abc = this.gameObject.GetComponent<Animator>();
+        this.anim = this.gameObject.GetComponent<Animator>();
 
         
     }
@@ -40,16 +40,16 @@ public class Abc : MonoBehaviour
     public void OPenDoor()
     {
 
-        this.abc.SetBool("Open", true);
-        this.abc.SetBool("Close", false);
+        this.anim.SetBool("Open", true);
+        this.anim.SetBool("Close", false);
 
     }
 
     public void close()
     {
 
-        this.abc.SetBool("Open", false);
-        this.abc.SetBool("Close", true);
+        this.anim.SetBool("Open", false);
+        this.anim.SetBool("Close", true);
     }
 
     IEnumerator Wait()

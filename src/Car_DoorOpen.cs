@@ -22,7 +22,7 @@ public class Car_DoorOpen : MonoBehaviour
     public GameObject mainCamra;
     public GameObject cube1;
 
-    GameObject abc, effect ,weapon,cb;
+    GameObject clone, effect ,weapon,cb;
 
     public static bool triger;
 
@@ -54,7 +54,7 @@ public class Car_DoorOpen : MonoBehaviour
         RCC_Settings.instance.useAccelerometerForSteering = false;
         RCC_Settings.instance.useSteeringWheelForSteering = false;
 
-        abc = GameObject.Find("Player Character Model(Clone)");
+        clone = GameObject.Find("Player Character Model(Clone)");
         effect = GameObject.Find("FPS Effects");
         weapon = GameObject.Find("FPS Weapons");
 

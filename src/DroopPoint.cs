@@ -25,7 +25,7 @@ public class DroopPoint : MonoBehaviour
     public GameObject effect;
     public GameObject weapon;
     GameObject clone;
-    GameObject playeCharacterModel;
+    GameObject playerCharacterModel;
     bool pC;
     bool once = true;
     /// <summary>
@@ -42,7 +42,7 @@ public class DroopPoint : MonoBehaviour
         rcc = PlayerCar.GetComponent<RCC_CarControllerV3>();
 
         clone = GameObject.Find("Player Character Model(Clone)");
-        playeCharacterModel = GameObject.FindGameObjectWithTag("PlayerCharacter");
+        playerCharacterModel = GameObject.FindGameObjectWithTag("PlayerCharacter");
         triger = false;
     }
     void Start()

@@ -36,7 +36,7 @@ public class Gamecontroller1 : MonoBehaviour {
     //ACTION BUTTON AUSIO
     public AudioClip click;
 
-    GameObject ausioSource;
+    GameObject audioSource;
 
     /// <summary>
     /// Lets the level-complete ads fire once per scene load even though the clear branch is reached
@@ -56,7 +56,7 @@ public class Gamecontroller1 : MonoBehaviour {
     /// Latch set by the first fail or clear panel so the other end state cannot overwrite it in
     /// later frames.
     /// </summary>
-    bool mybool;
+    bool levelEnded;
 
     /// <summary>
     /// While true, GameFail hides the on-foot player every frame; while false it forces the player
@@ -66,7 +66,7 @@ public class Gamecontroller1 : MonoBehaviour {
 
     public GameObject M4, ShootGun, M5, Ak47,Sniper;
 
-    WeaponBehavior M41, ShootGun1, M51, Ak471, Sniper1;
+    WeaponBehavior M4Weapon, ShootGunWeapon, M5Weapon, Ak47Weapon, SniperWeapon;
 
     /// <summary>
     /// One-shot guards: completeBool stops the 400 cash reward and the level flag repeating each
@@ -253,14 +253,14 @@ public class Gamecontroller1 : MonoBehaviour {
         // end screen left it at 0.
         instance = this;
         Time.timeScale = 1;
-        ausioSource = GameObject.Find("Click");
+        audioSource = GameObject.Find("Click");
         // PlayerPrefs.GetInt returns 0 when the key has never been set, so a new save shows 0
         // cash.
         cash_Display.text = "" + PlayerPrefs.GetInt("total_Cash");
         check = false;
         goldCheck = false;
         onebool = false;
-        mybool = false;
+        levelEnded = false;
         onebool = false;
         checklvl = false;
         lvlfailled = false;
@@ -270,39 +270,39 @@ public class Gamecontroller1 : MonoBehaviour {
         fail = false;
         completeBool = false;
         Time.timeScale = 1;
-        ShootGun1 = ShootGun.GetComponent<WeaponBehavior>();
-        M51 = M5.GetComponent<WeaponBehavior>();
-        Ak471 = Ak47.GetComponent<WeaponBehavior>();
-        Sniper1 = Sniper.GetComponent<WeaponBehavior>();
+        ShootGunWeapon = ShootGun.GetComponent<WeaponBehavior>();
+        M5Weapon = M5.GetComponent<WeaponBehavior>();
+        Ak47Weapon = Ak47.GetComponent<WeaponBehavior>();
+        SniperWeapon = Sniper.GetComponent<WeaponBehavior>();
         // All bought weapons start locked and are re-enabled only from their PlayerPrefs flags, so
         // the scene prefab's setting never decides ownership.
-        ShootGun1.haveWeapon = false;
-        M51.haveWeapon = false;
-        Ak471.haveWeapon = false;
-        Sniper1.haveWeapon = false;
+        ShootGunWeapon.haveWeapon = false;
+        M5Weapon.haveWeapon = false;
+        Ak47Weapon.haveWeapon = false;
+        SniperWeapon.haveWeapon = false;
 
         if (PlayerPrefs.GetInt("shotgun") == 1)
         {
-            ShootGun1 = ShootGun.GetComponent<WeaponBehavior>();
-            ShootGun1.haveWeapon = true;
+            ShootGunWeapon = ShootGun.GetComponent<WeaponBehavior>();
+            ShootGunWeapon.haveWeapon = true;
         }
 
         if (PlayerPrefs.GetInt("m5") == 1)
         {
-            M51 = M5.GetComponent<WeaponBehavior>();
-            M51.haveWeapon = true;
+            M5Weapon = M5.GetComponent<WeaponBehavior>();
+            M5Weapon.haveWeapon = true;
         }
 
         if (PlayerPrefs.GetInt("ak47") == 1)
         {
-            Ak471 = Ak47.GetComponent<WeaponBehavior>();
-            Ak471.haveWeapon = true;
+            Ak47Weapon = Ak47.GetComponent<WeaponBehavior>();
+            Ak47Weapon.haveWeapon = true;
         }
 
         if (PlayerPrefs.GetInt("sniper") == 1)
         {
-            Sniper1 = Sniper.GetComponent<WeaponBehavior>();
-            Sniper1.haveWeapon = true;
+            SniperWeapon = Sniper.GetComponent<WeaponBehavior>();
+            SniperWeapon.haveWeapon = true;
             player2 = GameObject.FindGameObjectWithTag("Player");
           
         }
@@ -386,7 +386,7 @@ public class Gamecontroller1 : MonoBehaviour {
         // Any one of these fails the level: the static fail flag (only before an end panel has
         // latched), a box failure, too few civilians left, or the water failure. The two external
         // flags are cleared here so they do not carry into the next scene.
-        if ((lvlfailled == true && mybool == false)|| Box.box_fail == true || civilian.Length <civil ||onwater.fail==true)
+        if ((lvlfailled == true && levelEnded == false)|| Box.box_fail == true || civilian.Length <civil ||onwater.fail==true)
         {
             FpsUI.SetActive(false);
             
@@ -401,7 +401,7 @@ public class Gamecontroller1 : MonoBehaviour {
             rcc_canvas.SetActive(false);
             Box.box_fail = false;
             onwater.fail = false;
-            mybool = true;
+            levelEnded = true;
 
             if (failBool==false)
             {
@@ -424,7 +424,7 @@ public class Gamecontroller1 : MonoBehaviour {
 
         // clear is set only by Complete, about 2 seconds of game time after the completion
         // condition first holds.
-        if (clear == true && mybool == false)
+        if (clear == true && levelEnded == false)
         {
            
             checklvl = true;
@@ -445,7 +445,7 @@ public class Gamecontroller1 : MonoBehaviour {
             Park_Point1.count = false;
             Park_Point.count = false;
             Park_Point3.count = false;
-            mybool = true;
+            levelEnded = true;
 
             if (ad)
             {
@@ -463,7 +463,7 @@ public class Gamecontroller1 : MonoBehaviour {
         // && binds tighter than ||: the level completes when no enemies remain with health above
         // zero, or when any park point reports arrival, unless an end panel has latched. While
         // this holds, a new Complete coroutine starts every frame; they all just set clear.
-        if ((enemies.Length <= 0 && healthbar.fillAmount > 0 || Park_Point.count == true || Park_Point1.count == true || Park_Point3.count == true) && mybool == false)
+        if ((enemies.Length <= 0 && healthbar.fillAmount > 0 || Park_Point.count == true || Park_Point1.count == true || Park_Point3.count == true) && levelEnded == false)
         {
             StartCoroutine(Complete());
 
@@ -801,7 +801,7 @@ public class Gamecontroller1 : MonoBehaviour {
     {
         if (PlayerPrefs.GetInt("sound", 1) == 1)
         {
-            ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+            audioSource.GetComponent<AudioSource>().PlayOneShot(click);
         }
     }
 

@@ -10,7 +10,7 @@ public class GunPurchase : MonoBehaviour
 
     public GameObject m4_Obj, m5_Obj, ak47_Obj, shot_Obj, siper_Obj;
 
-    WeaponBehavior m4_Weapon, m5_Wapon, ak47_Weapon, shot_Weapon, sniper_Weapon;
+    WeaponBehavior m4_Weapon, m5_Weapon, ak47_Weapon, shot_Weapon, sniper_Weapon;
 
     /// <summary>
     /// m4 is not reset here and m4_Weapon is never fetched, so the M4 is outside this unlock logic.
@@ -23,11 +23,11 @@ public class GunPurchase : MonoBehaviour
         shot = 0;
         ak47 = 0;
         sniper = 0;
-        m5_Wapon = m5_Obj.GetComponent<WeaponBehavior>();
+        m5_Weapon = m5_Obj.GetComponent<WeaponBehavior>();
         ak47_Weapon = ak47_Obj.GetComponent<WeaponBehavior>();
         shot_Weapon = shot_Obj.GetComponent<WeaponBehavior>();
         sniper_Weapon = siper_Obj.GetComponent<WeaponBehavior>();
-        m5_Wapon.haveWeapon = false;
+        m5_Weapon.haveWeapon = false;
         ak47_Weapon.haveWeapon = false;
         shot_Weapon.haveWeapon = false;
         sniper_Weapon.haveWeapon = false;
@@ -49,7 +49,7 @@ public class GunPurchase : MonoBehaviour
     {
         if (m5 == 1)
         {
-            m5_Wapon.haveWeapon = true;
+            m5_Weapon.haveWeapon = true;
         }
 
         if (shot == 1)

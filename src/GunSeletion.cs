@@ -53,7 +53,7 @@ public class GunSeletion : MonoBehaviour
         bool m5bool;
         bool sniperbool;
         bool ak47bool;
-        bool shoogunbool;
+        bool shootgunbool;
         public Text gunsprizetext;
         public Text Totalcointext;
         public Text Totalcashtext;
@@ -103,7 +103,7 @@ public class GunSeletion : MonoBehaviour
                 m5bool = false;
                 ak47bool = false;
                 sniperbool = false;
-                shoogunbool = false;
+                shootgunbool = false;
 
                 plyr = false;
         }
@@ -159,7 +159,7 @@ public class GunSeletion : MonoBehaviour
                                 Unlock.SetActive(true);
                                 Gunprize.SetActive(false);
                                 count = 2;
-                                shoogunbool = true;
+                                shootgunbool = true;
                         }
                         else
                         {

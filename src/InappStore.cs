@@ -9,7 +9,7 @@ public class InappStore : MonoBehaviour
 {
         public AudioSource Sound;
         public AudioSource Music;
-        GameObject ausioSource;
+        GameObject audioSource;
         public AudioClip click;
 
 
@@ -18,7 +18,7 @@ public class InappStore : MonoBehaviour
         {
                 Time.timeScale = 1;
 
-                ausioSource = GameObject.Find("Click");
+                audioSource = GameObject.Find("Click");
 
                 // A stored value other than 0 or 1 matches neither branch and leaves the source in
                 // its scene default state.
@@ -69,9 +69,9 @@ public class InappStore : MonoBehaviour
                 // The click sound follows the "sound" preference.
                 if (PlayerPrefs.GetInt("sound", 1) == 1)
                 {
-                        // ausioSource is looked up by the name "Click" in Start. The scene needs
+                        // audioSource is looked up by the name "Click" in Start. The scene needs
                         // an active object with that name that has an AudioSource.
-                        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+                        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
                 }
         }
 

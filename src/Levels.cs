@@ -31,7 +31,7 @@ public class Levels : MonoBehaviour
         public GameObject lv_10;
 
         public AudioClip click;
-        GameObject ausioSource;
+        GameObject audioSource;
 
         public AudioSource Sound;
         public AudioSource Music;
@@ -50,7 +50,7 @@ public class Levels : MonoBehaviour
 
                 Time.timeScale = 1;
 
-                ausioSource = GameObject.Find("Click");
+                audioSource = GameObject.Find("Click");
 
                 if (PlayerPrefs.GetInt("music", 1) == 0)
                 {
@@ -264,7 +264,7 @@ public class Levels : MonoBehaviour
                 // found in Start.
                 if (PlayerPrefs.GetInt("sound", 1) == 1)
                 {
-                        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+                        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
                 }
 
         }

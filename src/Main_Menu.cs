@@ -19,7 +19,7 @@ public class Main_Menu : MonoBehaviour
         public GameObject musicOff;
 
 
-        GameObject ausioSource;
+        GameObject audioSource;
 
         public AudioClip click;
 
@@ -42,7 +42,7 @@ public class Main_Menu : MonoBehaviour
 
                 Time.timeScale = 1;
 
-                ausioSource = GameObject.Find("Click");
+                audioSource = GameObject.Find("Click");
 
                 // The saved settings switch the icons and stop or play Music and Sound.
                 if (PlayerPrefs.GetInt("music", 1) == 0)
@@ -221,7 +221,7 @@ public class Main_Menu : MonoBehaviour
         {
                 if (PlayerPrefs.GetInt("sound", 1) == 1)
                 {
-                        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+                        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
                 }
 
         }

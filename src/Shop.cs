@@ -26,7 +26,7 @@ public class Shop : MonoBehaviour
     GameObject weapon;
     GameObject plyr_clone;
 
-    CameraControl cameraContol;
+    CameraControl cameraControl;
     public GameObject camera;
 
 
@@ -41,7 +41,7 @@ public class Shop : MonoBehaviour
         plyr_clone = GameObject.Find("Player Character Model(Clone)");
         effect = GameObject.Find("FPS Effects");
         weapon = GameObject.Find("FPS Weapons");
-        cameraContol = camera.GetComponent<CameraControl>();
+        cameraControl = camera.GetComponent<CameraControl>();
     }
 
     // Update is called once per frame
@@ -76,9 +76,9 @@ public class Shop : MonoBehaviour
         yield return new WaitForSeconds(2);
 
         // Car camera modes are switched off before the on-foot rig takes over.
-        cameraContol.allowFirstPerson = false;
-        cameraContol.allowThirdPerson = false;
-        cameraContol.thirdPersonActive = false;
+        cameraControl.allowFirstPerson = false;
+        cameraControl.allowThirdPerson = false;
+        cameraControl.thirdPersonActive = false;
         
         player2.SetActive(true);
         playerman.SetActive(true);
@@ -123,9 +123,9 @@ public class Shop : MonoBehaviour
         yield return new WaitForSeconds(2);
         player.GetComponent<Rigidbody>().isKinematic = false;
 
-        cameraContol.allowFirstPerson = true;
-        cameraContol.allowThirdPerson = true;
-        cameraContol.thirdPersonActive = true;
+        cameraControl.allowFirstPerson = true;
+        cameraControl.allowThirdPerson = true;
+        cameraControl.thirdPersonActive = true;
 
         player2.SetActive(false);
         playerman.SetActive(false);

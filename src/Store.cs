@@ -27,7 +27,7 @@ public class Store : MonoBehaviour
 
     int Total;
     public static bool storeCheck;
-    GameObject ausioSource;
+    GameObject audioSource;
     /// <summary>
     /// Static, so it outlives scene loads. Update sets it from the gun shown.
     /// </summary>
@@ -124,8 +124,9 @@ public class Store : MonoBehaviour
                 total = total - 1500;
                 PlayerPrefs.SetInt("TotalScore", total);
                 PlayerPrefs.SetInt("gun2", 1);
-                // Started by name, so renaming my_method stops this call without a compile error.
-                StartCoroutine("my_method");
+                // Started by name, so renaming PurchaseThnks stops this call without a compile
+                // error.
+                StartCoroutine("PurchaseThnks");
             }
             else
             {
@@ -141,7 +142,7 @@ public class Store : MonoBehaviour
                 total = total - 3000;
                 PlayerPrefs.SetInt("TotalScore", total);
                 PlayerPrefs.SetInt("gun3", 1);
-                StartCoroutine("my_method");
+                StartCoroutine("PurchaseThnks");
             }
             else
             {
@@ -153,7 +154,7 @@ public class Store : MonoBehaviour
     /// <summary>
     /// Shows the success popup for 2 s. Update already hides buy once the gun is owned.
     /// </summary>
-    IEnumerator my_method()
+    IEnumerator PurchaseThnks()
     {
         purchasesccessfully.SetActive(true);
         yield return new WaitForSeconds(2);

@@ -38,7 +38,7 @@ public class weaponStore : MonoBehaviour {
     /// </summary>
     public static int counter = 1;
     public AudioSource Sound, Music;
-    GameObject ausioSource;
+    GameObject audioSource;
     public AudioClip click;
 
     // Use this for initialization
@@ -46,7 +46,7 @@ public class weaponStore : MonoBehaviour {
         // Reset in case a paused scene left timeScale at 0. The message coroutines below wait in
         // scaled time.
         Time.timeScale = 1;
-        ausioSource = GameObject.Find("Click");
+        audioSource = GameObject.Find("Click");
         // An unset pref counts as 1, so music and sound start on by default. A stored value other
         // than 0 or 1 leaves them untouched.
         if (PlayerPrefs.GetInt("music", 1) == 0)
@@ -473,9 +473,9 @@ public class weaponStore : MonoBehaviour {
 
     public void Play_Sound()
     {
-        if (PlayerPrefs.GetInt("sound", 1) == 1 && ausioSource != null)
+        if (PlayerPrefs.GetInt("sound", 1) == 1 && audioSource != null)
         {
-            ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+            audioSource.GetComponent<AudioSource>().PlayOneShot(click);
         }
     }
 
